@@ -1,0 +1,46 @@
+namespace AnimationOrTween
+{
+	public enum Direction
+	{
+		/// <summary>
+		/// Reverse and Forward are -1 and 1, so negating one gives the other.
+		/// </summary>
+		Reverse = -1,
+		Toggle = 0,
+		Forward = 1,
+	}
+
+	public enum DisableCondition
+	{
+		/// <summary>
+		/// Signs match Direction: each value disables after playing that way.
+		/// </summary>
+		DisableAfterReverse = -1,
+		DoNotDisable = 0,
+		DisableAfterForward = 1,
+	}
+
+	public enum EnableCondition
+	{
+		DoNothing = 0,
+		EnableThenPlay = 1,
+	}
+
+	public enum Trigger
+	{
+		OnClick,
+		OnHover,
+		OnPress,
+		OnHoverTrue,
+		OnHoverFalse,
+		OnPressTrue,
+		OnPressFalse,
+		OnActivate,
+		OnActivateTrue,
+		OnActivateFalse,
+		OnDoubleClick,
+		OnSelect,
+		OnSelectTrue,
+		OnSelectFalse,
+	}
+}

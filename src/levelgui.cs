@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Holds no state and reacts to no events.
+/// </summary>
+public class levelgui : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
