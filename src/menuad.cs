@@ -1,0 +1,4 @@
+public class menuad {
+
+	public static int cont;
+}
