@@ -47,7 +47,7 @@ public class reload : MonoBehaviour {
 	}
 
 	// Gives 0 when the key was never saved.
-	highScore = PlayerPrefs.GetInt("HighScore", 0);
+	highScore = PlayerPrefs.GetInt("Highscore", 0);
 	
 	// Difficulty resets to Easy each time this scene starts.
 	levelDifficulty = "Easy";
