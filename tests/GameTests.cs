@@ -52,15 +52,16 @@ public class GameTests
 	[Fact]
 	public void DifficultyMovesTheChosenButtonRight()
 	{
+		float[] Xs() { return new[] { Position("Easy").x, Position("Medium").x, Position("Hard").x }; }
 		Run("touch ended 682 210", "frame");
 		Assert.Equal("Medium", reload.levelDifficulty);
-		Assert.Equal(new[] { 4.7f, 6.5f, 4.7f }, new[] { Position("Easy").x, Position("Medium").x, Position("Hard").x });
+		Assert.Equal(new[] { 4.7f, 6.5f, 4.7f }, Xs());
 		Run("touch ended 682 120", "frame");
 		Assert.Equal("Hard", reload.levelDifficulty);
-		Assert.Equal(new[] { 4.7f, 4.7f, 6.5f }, new[] { Position("Easy").x, Position("Medium").x, Position("Hard").x });
+		Assert.Equal(new[] { 4.7f, 4.7f, 6.5f }, Xs());
 		Run("touch ended 682 300", "frame");
 		Assert.Equal("Easy", reload.levelDifficulty);
-		Assert.Equal(new[] { 6.5f, 4.7f, 4.7f }, new[] { Position("Easy").x, Position("Medium").x, Position("Hard").x });
+		Assert.Equal(new[] { 6.5f, 4.7f, 4.7f }, Xs());
 	}
 
 	[Fact]
