@@ -78,7 +78,7 @@ public class player : MonoBehaviour {
 	      
 	      // Runs even after death, so a dead bird leaving the left or bottom edge still reloads
 	      // the level.
-	      Vector2 screenPosition = Camera.main.WorldToScreenPoint(transform.position);
+	      Vector3 screenPosition = Camera.main.WorldToScreenPoint(transform.position);
 	      if(screenPosition.x < 0 || screenPosition.y < 0)
 	      {
 	         //We will use a private method here so we won't end up writing repeated lines of code.
@@ -88,6 +88,7 @@ public class player : MonoBehaviour {
 	      if(screenPosition.y > Screen.height){
 	      
 	         screenPosition.y = screenPosition.y - 5;
+	         transform.position = Camera.main.ScreenToWorldPoint(screenPosition);
 	      }
 	      
 	      
@@ -113,8 +114,8 @@ public class player : MonoBehaviour {
 	   //screen.
 	   AudioSource.PlayClipAtPoint(aoundfx, transform.position);
 			StartCoroutine (onAttack ());
-	   // timeScale is static and survives the reload; Start sets it back to 0 for the next run.
-	   Application.LoadLevel(Application.loadedLevel);//This reloads the current level.
+	   // Stops Update, so Die runs once; the coroutine goes on and reloads the level.
+	   enabled = false;
 	}
 	
 	
@@ -122,7 +123,8 @@ public class player : MonoBehaviour {
 	
  	IEnumerator onAttack(){
 			yield return new WaitForSeconds (20f);
-			
+			// timeScale is static and survives the reload; Start sets it back to 0 for the next run.
+			Application.LoadLevel(Application.loadedLevel);//This reloads the current level.
 	}
 	
 }

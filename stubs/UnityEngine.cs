@@ -32,6 +32,9 @@ namespace UnityEngine
 				if (!b.started) { b.started = true; b.Call("Start", null); }
 			foreach (MonoBehaviour b in Behaviours())
 				if (b.started) b.Call("Update", null);
+			foreach (MonoBehaviour b in Active().SelectMany(o => o.components.OfType<MonoBehaviour>()))
+				foreach (IEnumerator r in b.routines.ToList())
+					if (!(r.Current is WaitForSeconds w && (w.seconds -= Time.deltaTime) > 0) && !r.MoveNext()) b.routines.Remove(r);
 			foreach (GameObject o in Active())
 				if (o.rigidbody != null && !o.rigidbody.isKinematic) o.transform.position += o.rigidbody.velocity * Time.deltaTime;
 			foreach (MonoBehaviour b in Behaviours()) b.Call("LateUpdate", null);
@@ -46,7 +49,7 @@ namespace UnityEngine
 
 		internal static List<GameObject> Active() { return objects.Where(o => o.activeSelf).ToList(); }
 
-		static List<MonoBehaviour> Behaviours() { return Active().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList(); }
+		static List<MonoBehaviour> Behaviours() { return Active().SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList(); }
 
 		internal static bool Drawn(string caption)
 		{
@@ -127,10 +130,12 @@ namespace UnityEngine
 	public class MonoBehaviour : Component
 	{
 		internal bool started;
+		public bool enabled = true;
+		internal List<IEnumerator> routines = new List<IEnumerator>();
 
 		public static void print(object message) { Console.WriteLine(message); }
 
-		public void StartCoroutine(IEnumerator routine) { routine.MoveNext(); }
+		public void StartCoroutine(IEnumerator routine) { if (routine.MoveNext()) routines.Add(routine); }
 	}
 
 	public class Transform : Component
@@ -208,7 +213,9 @@ namespace UnityEngine
 
 	public class WaitForSeconds
 	{
-		public WaitForSeconds(float seconds) { }
+		internal float seconds;
+
+		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
 	public class ExecuteInEditMode : Attribute { }
