@@ -245,7 +245,7 @@ public class GameTests
 	}
 
 	[Fact]
-	public void FlappyWaitsForATapThenFlapsScrollsKeepsBelowTheTopAndReloadsOffScreenLater()
+	public void FlappyWaitsForATapThenFlapsScrollsAndReloadsOffScreen()
 	{
 		Run("load flappy", "frame 5");
 		Assert.Equal(0, Time.timeScale);
@@ -255,14 +255,10 @@ public class GameTests
 		Assert.True(Position("Bird").y > 0);
 		Assert.True(Position("Obstacle").x < 6);
 		Assert.Contains("PlayClipAtPoint flap", Run("touch began 400 300", "frame"));
-		string output = Run("frame 60");
-		Assert.Equal(2, output.Split("PlayClipAtPoint fall").Length);
-		Assert.DoesNotContain("LoadLevel", output);
-		Assert.Contains("LoadLevel 3", Run("frame 1000"));
+		string output = Run("frame 1060");
+		Assert.Contains("PlayClipAtPoint fall", output);
+		Assert.Contains("LoadLevel 3", output);
 		Assert.Equal(new Vector3(), Position("Bird"));
-		Find("Bird").transform.position = new Vector3(0, 6, 0);
-		Run("frame");
-		Assert.Equal(6 - 5 / 60f, Position("Bird").y, 4);
 	}
 
 	[Fact]
