@@ -28,18 +28,18 @@ namespace UnityEngine
 
 		public static void Frame()
 		{
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in Enabled())
 				if (!b.started) { b.started = true; b.Call("Start", null); }
-			foreach (MonoBehaviour b in Behaviours())
+			foreach (MonoBehaviour b in Enabled())
 				if (b.started) b.Call("Update", null);
-			foreach (MonoBehaviour b in Active().SelectMany(o => o.components.OfType<MonoBehaviour>()))
+			foreach (MonoBehaviour b in Behaviours())
 				foreach (IEnumerator r in b.routines.ToList())
 					if (!(r.Current is WaitForSeconds w && (w.seconds -= Time.deltaTime) > 0) && !r.MoveNext()) b.routines.Remove(r);
 			foreach (GameObject o in Active())
 				if (o.rigidbody != null && !o.rigidbody.isKinematic) o.transform.position += o.rigidbody.velocity * Time.deltaTime;
-			foreach (MonoBehaviour b in Behaviours()) b.Call("LateUpdate", null);
+			foreach (MonoBehaviour b in Enabled()) b.Call("LateUpdate", null);
 			drawn.Clear();
-			foreach (MonoBehaviour b in Behaviours()) b.Call("OnGUI", null);
+			foreach (MonoBehaviour b in Enabled()) b.Call("OnGUI", null);
 			press = null;
 			Input.touches.Clear();
 			Input.held.Clear();
@@ -49,7 +49,10 @@ namespace UnityEngine
 
 		internal static List<GameObject> Active() { return objects.Where(o => o.activeSelf).ToList(); }
 
-		static List<MonoBehaviour> Behaviours() { return Active().SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList(); }
+		static List<MonoBehaviour> Behaviours() { return Active().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList(); }
+
+		// A disabled behaviour gets no Start, Update, LateUpdate or OnGUI; its coroutines still run.
+		static IEnumerable<MonoBehaviour> Enabled() { return Behaviours().Where(b => b.enabled); }
 
 		internal static bool Drawn(string caption)
 		{
