@@ -58,8 +58,7 @@ public class reload : MonoBehaviour {
 	void Update () {
 			// A default Touch has phase Began, so with no touches none of the Ended checks below
 			// pass.
-			Touch touch;
-			touch = new Touch();
+			Touch touch = new Touch();
 
 		if (Input.touchCount > 0){
 			touch = Input.GetTouch(0);
