@@ -75,7 +75,7 @@ public static class Game
 
 	static void Show()
 	{
-		foreach (GameObject o in Host.objects.Where(o => o.activeSelf))
+		foreach (GameObject o in Host.Active())
 		{
 			string s = o.name + " " + o.transform.position;
 			if (o.transform.eulerAngles != new Vector3()) s += " rotation " + o.transform.eulerAngles;

@@ -47,7 +47,7 @@ namespace UnityEngine
 			if (pending >= 0) { int level = pending; pending = -1; Load(level); }
 		}
 
-		internal static List<GameObject> Active() { return objects.Where(o => o.activeSelf).ToList(); }
+		public static List<GameObject> Active() { return objects.Where(o => o.activeSelf).ToList(); }
 
 		static List<MonoBehaviour> Behaviours() { return Active().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList(); }
 
